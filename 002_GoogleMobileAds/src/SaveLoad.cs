@@ -1,0 +1,54 @@
+using System.Runtime.Serialization.Formatters.Binary;
+using System.IO;
+using UnityEngine;
+
+public static class SaveLoad {
+	
+	private static string nomSauvegarde;
+	
+	public static ApplicationModel Jeu;
+
+	public static string existSauvegarde;
+	
+	public static void Save() {
+
+		Jeu = ApplicationModel.current;
+
+		nomSauvegarde = "/saveGame.gd";
+
+		BinaryFormatter RACINE = new BinaryFormatter();
+
+		FileStream fs = File.Create(Application.persistentDataPath + nomSauvegarde);
+
+		RACINE.Serialize (fs, Jeu); 
+		
+		fs.Close();
+		
+		existSauvegarde = "yes";
+	}
+	
+	public static void Load() {
+		
+		nomSauvegarde = "/saveGame.gd";
+		
+		if (File.Exists(Application.persistentDataPath + nomSauvegarde)) {
+
+			existSauvegarde = "yes";
+			
+			BinaryFormatter RACINE = new BinaryFormatter();
+			
+			FileStream fs = File.Open(Application.persistentDataPath + nomSauvegarde, FileMode.Open);
+
+			Jeu = (ApplicationModel)RACINE.Deserialize(fs); 
+			
+			fs.Close();
+
+			ApplicationModel.current = Jeu;
+
+		}else{
+		
+			existSauvegarde = "no";
+			ApplicationModel.current = new ApplicationModel();
+		}
+	}
+}
