@@ -9,6 +9,7 @@ public sealed class MonoPInvokeCallbackAttribute : Attribute
     public MonoPInvokeCallbackAttribute(Type type) { }
 }
 
+[System.Serializable]
 public class ApplicationModel
 {
     public static ApplicationModel current;
