@@ -87,7 +87,7 @@ namespace UnityEngine {
 					Appeler (s, "Update");
 
 			foreach (Routine r in new List<Routine> (routines))
-				if (r.cadre < cadre && temps + 1e-6 >= r.reprise && routines.Contains (r))
+				if (r.cadre < cadre && temps + 1e-6 >= r.reprise)
 					Avancer (r);
 
 			foreach (Appel a in new List<Appel> (appels)) {
@@ -178,7 +178,7 @@ namespace UnityEngine {
 		private static object Appeler (MonoBehaviour s, string nom, params object[] arguments) {
 			Type[] types = Array.ConvertAll (arguments, a => a.GetType ());
 			MethodInfo m = s.GetType ().GetMethod (nom, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, types);
-			if (m == null || !s)
+			if (m == null)
 				return null;
 			try {
 				return m.Invoke (s, arguments);
