@@ -38,4 +38,10 @@ public abstract class Essai : IDisposable {
 		m.synchroniseAppliToSave (2);
 		Hote.Demarrer ();
 	}
+
+	// Starts the game and enters random mode, in Scene.
+	protected static void EntrerDansLeJeu () {
+		DemarrerSansDemo ();
+		Dit ("click Bouton1");
+	}
 }

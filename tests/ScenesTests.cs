@@ -97,8 +97,7 @@ public class ScenesTests : Essai {
 
 	[Fact]
 	public void EchapDansLeJeuSauveSelonLeMode () {
-		DemarrerSansDemo ();
-		Dit ("click Bouton1");
+		EntrerDansLeJeu ();
 		Assert.Equal ("Scene", Application.loadedLevelName);
 		Effacer ();
 		Dit ("escape");
@@ -158,8 +157,7 @@ public class ScenesTests : Essai {
 
 	[Fact]
 	public void LIndiceDepenseUnJokerEtMarqueLesBlocs () {
-		DemarrerSansDemo ();
-		Dit ("click Bouton1");
+		EntrerDansLeJeu ();
 		boutonSolution bouton = Sur<boutonSolution> ("boutonSolutionDragMot");
 		Dit ("wait 1.1");
 		Assert.Equal (0.5f, bouton.transform.localScale.x, 4);
@@ -208,8 +206,7 @@ public class ScenesTests : Essai {
 
 	[Fact]
 	public void LeMotSurgitPuisDisparait () {
-		DemarrerSansDemo ();
-		Dit ("click Bouton1");
+		EntrerDansLeJeu ();
 		Dit ("set MotPopUp texte top");
 		Dit ("set MotPopUp popup true");
 
@@ -224,8 +221,7 @@ public class ScenesTests : Essai {
 
 	[Fact]
 	public void LeMotDeFinDePartieReste () {
-		DemarrerSansDemo ();
-		Dit ("click Bouton1");
+		EntrerDansLeJeu ();
 		Dit ("set MotPopUp jeuGagne perdu");
 		Dit ("set MotPopUp popup true");
 
@@ -237,8 +233,7 @@ public class ScenesTests : Essai {
 
 	[Fact]
 	public void LeTexteSurgitEnBleuPuisSEfface () {
-		DemarrerSansDemo ();
-		Dit ("click Bouton1");
+		EntrerDansLeJeu ();
 		Text texte = Sur<Text> ("TextePopUp");
 		Dit ("set TextePopUp texte Bravo");
 		Dit ("set TextePopUp popup true");
@@ -253,8 +248,7 @@ public class ScenesTests : Essai {
 
 	[Fact]
 	public void LeTexteDeFinDePartieGardeSaCouleur () {
-		DemarrerSansDemo ();
-		Dit ("click Bouton1");
+		EntrerDansLeJeu ();
 		Text texte = Sur<Text> ("TextePopUp");
 		Dit ("set TextePopUp texte Gagne");
 		Dit ("set TextePopUp jeuGagne gagne");
@@ -270,8 +264,7 @@ public class ScenesTests : Essai {
 
 	[Fact]
 	public void LEclairVaDeLObjetASaCible () {
-		DemarrerSansDemo ();
-		Dit ("click Bouton1");
+		EntrerDansLeJeu ();
 		LineRenderer ligne = Sur<LineRenderer> ("Lightning");
 		Vector3 avant = ligne.GetPosition (2);
 
@@ -290,8 +283,7 @@ public class ScenesTests : Essai {
 
 	[Fact]
 	public void LeDoigtLaisseUneTrace () {
-		DemarrerSansDemo ();
-		Dit ("click Bouton1");
+		EntrerDansLeJeu ();
 		LineRenderer ligne = Sur<LineRenderer> ("Ligne");
 
 		Dit ("hold 400 300");
@@ -306,8 +298,7 @@ public class ScenesTests : Essai {
 
 	[Fact]
 	public void LaParticuleDisparaitApresSaDuree () {
-		DemarrerSansDemo ();
-		Dit ("click Bouton1");
+		EntrerDansLeJeu ();
 		Particule particule = Sur<Particule> ("Particule");
 
 		Dit ("wait 0.9");
