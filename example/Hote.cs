@@ -100,7 +100,8 @@ public static class Hote {
 		}
 	}
 
-	// Sets a public bool, int, float or text field of a script on the object.
+	// Sets a public bool, int, float or text field of a script on the object, or a field that holds
+	// scripts, from the comma-separated names of their objects.
 	private static void Regler (GameObject objet, string nom, string valeur) {
 
 		foreach (Component c in objet.components) {
@@ -115,11 +116,27 @@ public static class Hote {
 				champ.SetValue (c, float.Parse (valeur, CultureInfo.InvariantCulture));
 			else if (champ.FieldType == typeof(string))
 				champ.SetValue (c, valeur);
+			else if (champ.FieldType.IsArray && typeof(Component).IsAssignableFrom (champ.FieldType.GetElementType ()))
+				champ.SetValue (c, Scripts (champ.FieldType.GetElementType (), valeur));
 			else
-				throw new ArgumentException ("field " + nom + " is not a bool, int, float or text");
+				throw new ArgumentException ("field " + nom + " is not a bool, int, float, text or scripts");
 			return;
 		}
 		throw new ArgumentException ("no field " + nom + " on " + objet.name);
+	}
+
+	// The script of that type on each named object, in order.
+	private static Array Scripts (Type type, string noms) {
+
+		string[] liste = noms.Split (',');
+		Array scripts = Array.CreateInstance (type, liste.Length);
+		for (int i = 0; i < liste.Length; i++) {
+			Component script = Trouver (liste[i]).GetComponent (type);
+			if (script == null)
+				throw new ArgumentException ("no " + type.Name + " on " + liste[i]);
+			scripts.SetValue (script, i);
+		}
+		return scripts;
 	}
 
 	public static void Afficher (TextWriter sortie) {
@@ -140,6 +157,8 @@ public static class Hote {
 					sortie.Write (" text \"" + ((Text)c).text + "\" colour " + ((Text)c).color + " size " + ((Text)c).fontSize);
 				if (c is Renderer)
 					sortie.Write (" colour " + ((Renderer)c).material.color);
+				if (c is Block && ((Block)c).solution)
+					sortie.Write (" solution " + ((Block)c).solutionType);
 				if (c is SpriteRenderer)
 					sortie.Write (" sprite " + (((SpriteRenderer)c).sprite ? ((SpriteRenderer)c).sprite.name : "none"));
 				if (c is LineRenderer) {

@@ -170,7 +170,7 @@ public class ScenesTests : Essai {
 		Dit ("set boutonSolutionDragMot run true");
 		Dit ("set boutonSolutionDragMot existSolution true");
 		Dit ("set boutonSolutionDragMot typeSolution mot");
-		bouton.vecteurBlockSolution = blocs;
+		Dit ("set boutonSolutionDragMot vecteurBlockSolution Block1,Block2");
 		Dit ("wait 1.1");
 		Assert.Equal (1f, bouton.transform.localScale.x, 4);
 		Assert.Equal ("3", Sur<Text> ("boutonSolutionDragMotNombre").text);
