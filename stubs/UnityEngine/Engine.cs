@@ -82,9 +82,7 @@ namespace UnityEngine {
 				foreach (MonoBehaviour s in Scripts (mouseOver))
 					Appeler (s, "OnMouseOver");
 
-			foreach (GameObject o in new List<GameObject> (scene))
-				foreach (MonoBehaviour s in Scripts (o))
-					Appeler (s, "Update");
+			Envoyer ("Update");
 
 			foreach (Routine r in new List<Routine> (routines))
 				if (r.cadre < cadre && temps + 1e-6 >= r.reprise)
@@ -115,18 +113,10 @@ namespace UnityEngine {
 		}
 
 		// OnApplicationPause(pauseStatus) to every script.
-		public static void Pause (bool pauseStatus) {
-			foreach (GameObject o in new List<GameObject> (scene))
-				foreach (MonoBehaviour s in Scripts (o))
-					Appeler (s, "OnApplicationPause", pauseStatus);
-		}
+		public static void Pause (bool pauseStatus) { Envoyer ("OnApplicationPause", pauseStatus); }
 
 		// OnApplicationQuit to every script.
-		public static void Quit () {
-			foreach (GameObject o in new List<GameObject> (scene))
-				foreach (MonoBehaviour s in Scripts (o))
-					Appeler (s, "OnApplicationQuit");
-		}
+		public static void Quit () { Envoyer ("OnApplicationQuit"); }
 
 		internal static void Ajouter (GameObject o) { scene.Add (o); }
 
@@ -164,6 +154,13 @@ namespace UnityEngine {
 			if (o is GameObject)
 				foreach (Component c in ((GameObject)o).components)
 					c.detruit = true;
+		}
+
+		// The named method to every started script of the scene.
+		private static void Envoyer (string nom, params object[] arguments) {
+			foreach (GameObject o in new List<GameObject> (scene))
+				foreach (MonoBehaviour s in Scripts (o))
+					Appeler (s, nom, arguments);
 		}
 
 		private static List<MonoBehaviour> Scripts (GameObject o) {
