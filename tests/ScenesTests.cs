@@ -81,6 +81,12 @@ public class ScenesTests : Essai {
 		Assert.Equal (-2.09f, m.x0, 4);
 		Assert.Equal (-3.51f, m.y0, 4);
 		Assert.Equal ("normal", m.mode);
+
+		Dit ("escape");
+		Dit ("click Bouton2");
+		Dit ("click Niveau2");
+		Assert.Equal ((7, 7, 245f, "temps"), (ApplicationModel.current.nombreParLigne, ApplicationModel.current.nombreParColonne, ApplicationModel.current.scoreMax, ApplicationModel.current.actionTemps));
+		Assert.Equal (-3.51f, ApplicationModel.current.y0, 4);
 	}
 
 	[Fact]
@@ -93,6 +99,11 @@ public class ScenesTests : Essai {
 
 		Assert.Equal (new[] { true, false, true }, new[] { Fichier (0), Fichier (1), Fichier (2) });
 		Assert.Equal ("Menu", Application.loadedLevelName);
+
+		// The key still held on the next frames: the menu stays open.
+		Input.held.Add (KeyCode.Escape);
+		Dit ("wait 0.02");
+		Assert.False (Engine.quitRequested);
 	}
 
 	[Fact]

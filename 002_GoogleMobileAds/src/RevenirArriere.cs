@@ -16,7 +16,7 @@ public class RevenirArriere : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		if (Input.GetKeyDown (KeyCode.Escape) || Input.GetKey (KeyCode.Escape)) {
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 
 			if (sceneRetour == "quitter") {
 

@@ -298,9 +298,9 @@ public class boutonNiveau : MonoBehaviour
 						}
 						if (numeroLevel == 2) {
 								ApplicationModel.current.nombreParLigne = 7;
-								// Same 7 x 6 grid as level 7, here with a time limit instead of a
+								// Same 7 x 7 grid as level 1, here with a time limit instead of a
 								// move limit.
-								ApplicationModel.current.nombreParColonne = 6;
+								ApplicationModel.current.nombreParColonne = 7;
 								ApplicationModel.current.scoreMax = 5 * ApplicationModel.current.nombreParColonne * ApplicationModel.current.nombreParLigne;
 								ApplicationModel.current.actionTemps = "temps";
 								ApplicationModel.current.nbActionsTemps = 90;
