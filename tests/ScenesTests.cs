@@ -85,8 +85,9 @@ public class ScenesTests : Essai {
 		Dit ("escape");
 		Dit ("click Bouton2");
 		Dit ("click Niveau2");
-		Assert.Equal ((7, 7, 245f, "temps"), (ApplicationModel.current.nombreParLigne, ApplicationModel.current.nombreParColonne, ApplicationModel.current.scoreMax, ApplicationModel.current.actionTemps));
-		Assert.Equal (-3.51f, ApplicationModel.current.y0, 4);
+		m = ApplicationModel.current;
+		Assert.Equal ((7, 7, 245f, "temps"), (m.nombreParLigne, m.nombreParColonne, m.scoreMax, m.actionTemps));
+		Assert.Equal (-3.51f, m.y0, 4);
 	}
 
 	[Fact]
