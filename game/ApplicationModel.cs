@@ -410,7 +410,7 @@ public class ApplicationModel
             // one (t = 1). For example nb = 5, nbmax = 10 gives t = 0.5, so slot 1 in French is
             // 0.5 * 114 + 0.5 * 3 = 58.5. With nb at or above nbmax only the easy table counts. A
             // negative nb gives t below 0 and values outside both tables.
-            occurenceLettre[i] = Mathf.Min((float)nb / (float)nbmax, 1.0f) * occurenceLettreFacile[i] + (1.0f - Mathf.Min((float)nb / (float)nbmax, 1.0f)) * occurenceLettreDifficile[i];
+            occurenceLettre[i] = Mathf.Min((float)nb / nbmax, 1.0f) * occurenceLettreFacile[i] + (1.0f - Mathf.Min((float)nb / nbmax, 1.0f)) * occurenceLettreDifficile[i];
 
         }
     }
@@ -419,11 +419,11 @@ public class ApplicationModel
     {
         // A size of 3 gives -0.83, and each extra cell moves the origin by another -0.42. For
         // example 7 gives -0.83 - 0.42 * 4 = -2.51.
-        return -0.830000f + -0.42000f * (float)(nombreParLigne - 3);
+        return -0.830000f + -0.42000f * (nombreParLigne - 3);
     }
     public float calculateY0()
     {
-        return -0.830000f + -0.42000f * (float)(nombreParColonne - 3);
+        return -0.830000f + -0.42000f * (nombreParColonne - 3);
     }
 
     void Start()

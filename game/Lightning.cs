@@ -19,7 +19,7 @@ public class Lightning : MonoBehaviour
 		for (int i = 1; i < 4; i++) {
 			// Points 1-3 sit at 1/4, 2/4 and 3/4 of the way to the target, e.g. a target 8 units
 			// away puts them at 2, 4 and 6.
-			Vector3 midPoint = Vector3.Lerp (transform.localPosition, targetObject.transform.localPosition, (float)i / 4f);
+			Vector3 midPoint = Vector3.Lerp (transform.localPosition, targetObject.transform.localPosition, i / 4f);
 			midPoint.x += Random.Range (-0.4f, 0.4f);
 			midPoint.y += Random.Range (-0.4f, 0.4f);
 			lineRenderer.SetPosition (i, midPoint);
