@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 1 to 5: the model, its saves, the letter odds and the translation.
+/// The model, its saves, the letter odds and the translation.
 /// </summary>
 public class ModeleTests : Essai {
 

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 6 to 16: the scenes as the example builds them, played through the engine's frame loop.
+/// The scenes as the example builds them, played through the engine's frame loop.
 /// </summary>
 public class ScenesTests : Essai {
 
