@@ -16,11 +16,11 @@ public static class SaveLoad {
 
 		nomSauvegarde = "/saveGame.gd";
 
-		BinaryFormatter RACINE = new BinaryFormatter();
+		BinaryFormatter formateur = new BinaryFormatter();
 
 		FileStream fs = File.Create(Application.persistentDataPath + nomSauvegarde);
 
-		RACINE.Serialize (fs, Jeu); 
+		formateur.Serialize (fs, Jeu); 
 		
 		fs.Close();
 		
@@ -35,11 +35,11 @@ public static class SaveLoad {
 
 			existSauvegarde = "yes";
 			
-			BinaryFormatter RACINE = new BinaryFormatter();
+			BinaryFormatter formateur = new BinaryFormatter();
 			
 			FileStream fs = File.Open(Application.persistentDataPath + nomSauvegarde, FileMode.Open);
 
-			Jeu = (ApplicationModel)RACINE.Deserialize(fs); 
+			Jeu = (ApplicationModel)formateur.Deserialize(fs); 
 			
 			fs.Close();
 

@@ -17,11 +17,11 @@ public static class SaveLoadJeu {
 			jeu0 = saveJeu0.courant;
 			nomSauvegarde = "/saveGame0.gd";
 
-			BinaryFormatter RACINE_0 = new BinaryFormatter ();
+			BinaryFormatter formateur_0 = new BinaryFormatter ();
 
 			FileStream fs_0 = File.Create (Application.persistentDataPath + nomSauvegarde);
 
-			RACINE_0.Serialize (fs_0, jeu0); 
+			formateur_0.Serialize (fs_0, jeu0); 
 
 			fs_0.Close ();	
 		}
@@ -31,11 +31,11 @@ public static class SaveLoadJeu {
 			jeu1 = saveJeu1.courant;
 			nomSauvegarde = "/saveGame1.gd";
 			
-			BinaryFormatter RACINE_1 = new BinaryFormatter();
+			BinaryFormatter formateur_1 = new BinaryFormatter();
 			
 			FileStream fs_1 = File.Create(Application.persistentDataPath + nomSauvegarde);
 			
-			RACINE_1.Serialize (fs_1, jeu1); 
+			formateur_1.Serialize (fs_1, jeu1); 
 			
 			fs_1.Close();	
 		}
@@ -45,11 +45,11 @@ public static class SaveLoadJeu {
 			jeu2 = saveJeu2.courant;
 			nomSauvegarde = "/saveGame2.gd";
 			
-			BinaryFormatter RACINE_2 = new BinaryFormatter();
+			BinaryFormatter formateur_2 = new BinaryFormatter();
 			
 			FileStream fs_2 = File.Create(Application.persistentDataPath + nomSauvegarde);
 			
-			RACINE_2.Serialize (fs_2, jeu2); 
+			formateur_2.Serialize (fs_2, jeu2); 
 			
 			fs_2.Close();	
 		}
@@ -69,13 +69,13 @@ public static class SaveLoadJeu {
 		
 		if (File.Exists(Application.persistentDataPath + nomSauvegarde)) {
 
-			BinaryFormatter RACINE = new BinaryFormatter();
+			BinaryFormatter formateur = new BinaryFormatter();
 			
 			FileStream fs = File.Open(Application.persistentDataPath + nomSauvegarde, FileMode.Open);
 
 			if (i == 0) {
 
-				jeu0 = (saveJeu0)RACINE.Deserialize (fs); 
+				jeu0 = (saveJeu0)formateur.Deserialize (fs); 
 				fs.Close ();
 
 				saveJeu0.courant = new saveJeu0 ();
@@ -84,7 +84,7 @@ public static class SaveLoadJeu {
 
 			if (i == 1) {
 
-				jeu1 = (saveJeu1)RACINE.Deserialize (fs); 
+				jeu1 = (saveJeu1)formateur.Deserialize (fs); 
 				fs.Close ();
 
 				saveJeu1.courant = new saveJeu1 ();
@@ -93,7 +93,7 @@ public static class SaveLoadJeu {
 
 			if (i == 2) {
 
-				jeu2 = (saveJeu2)RACINE.Deserialize (fs); 
+				jeu2 = (saveJeu2)formateur.Deserialize (fs); 
 				fs.Close ();
 
 				saveJeu2.courant = new saveJeu2 ();
