@@ -4,16 +4,16 @@ public class Ligne2 : MonoBehaviour {
 
     public LineRenderer lineRender;
     int numberOfPoints;
-    Material m;
+    Material material;
 
 	// Use this for initialization
 	void Start () {
-        m = lineRender.material;	
+        material = lineRender.material;	
 	}
 	
 	// Update is called once per frame
 	void Update () {
-        lineRender.material = m;
+        lineRender.material = material;
         if (Input.GetKey(KeyCode.Mouse0))
         {
             // Adds one point per frame held: 60 fps for one second gives 60 points.
